@@ -1,0 +1,34 @@
+using System;
+using System.Linq;
+using System.Text;
+using Nokia.CareSuite.ProductAdaptation;
+using Xunit;
+
+namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Tests
+{
+    public class DefinitionsTests
+    {
+        [Fact]
+        public void BuiltInDefinitionsGiveTheNamedTestsWithTheirDataWrappedForThePhone()
+        {
+            var accessor = new ProductAccessor(new OmsiPhone(true));
+
+            Test[] tests = accessor.RetrieveTestDefinitions().ToArray();
+
+            Assert.Equal(new[] { "Assistant Light and LCD", "Loudspeaker 1k", "Vibra" }, tests.Select(t => t.Name));
+            string vibra = Encoding.ASCII.GetString(tests[2].TestData);
+            Assert.StartsWith("<xml><test name=\"Vibra\"><parameters>", vibra);
+            Assert.Contains("<Input ", vibra);
+            Assert.EndsWith("</parameters></test></xml>", vibra);
+            Assert.Equal(string.Empty, tests[2].Details);
+        }
+
+        [Fact]
+        public void TestRefusesAnEmptyNameOrEmptyDataAndTurnsMissingDetailsIntoEmpty()
+        {
+            Assert.Throws<ArgumentNullException>("testName", () => new Test(string.Empty, "details", new byte[] { 1 }));
+            Assert.Throws<ArgumentNullException>("testData", () => new Test("Vibra", "details", new byte[0]));
+            Assert.Equal(string.Empty, new Test("Vibra", null, new byte[] { 1 }).Details);
+        }
+    }
+}
