@@ -2,11 +2,13 @@ using System;
 using System.Linq;
 using System.Text;
 using Nokia.CareSuite.ProductAdaptation;
+using Nokia.Omsi;
+using Nokia.Omsi.Extended.v10;
 using Xunit;
 
 namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Tests
 {
-    public class DefinitionsTests
+    public class RuleTests
     {
         [Fact]
         public void BuiltInDefinitionsGiveTheNamedTestsWithTheirDataWrappedForThePhone()
@@ -29,6 +31,28 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Tests
             Assert.Throws<ArgumentNullException>("testName", () => new Test(string.Empty, "details", new byte[] { 1 }));
             Assert.Throws<ArgumentNullException>("testData", () => new Test("Vibra", "details", new byte[0]));
             Assert.Equal(string.Empty, new Test("Vibra", null, new byte[] { 1 }).Details);
+        }
+
+        [Fact]
+        public void AccessorRemovesItsPhoneSubscriptionsAfterARunAlsoAFailingOne()
+        {
+            var phone = new OmsiPhone(true);
+            var accessor = new ProductAccessor(phone);
+            Test vibra = accessor.RetrieveTestDefinitions().Last();
+            int accessorEvents = 0;
+            accessor.UserInteraction += (sender, e) => { accessorEvents++; e.ChoiceIdResult = ChoiceId.Ok; };
+            accessor.TestProgressChanged += (sender, e) => accessorEvents++;
+
+            accessor.RunHardwareTest(vibra);
+            Assert.Equal(2, accessorEvents);
+            phone.SetConnected(false);
+            Assert.Throws<InvalidOperationException>(() => accessor.RunHardwareTest(vibra));
+            phone.SetConnected(true);
+
+            OmsiExtended extended = phone.GetExtended();
+            extended.UserInteractionEvent += (sender, e) => e.ChoiceIdResult = ChoiceId.Ok;
+            extended.PhoneManualTest(phone.GetConnection(), vibra.TestData);
+            Assert.Equal(2, accessorEvents);
         }
     }
 }
