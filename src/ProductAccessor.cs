@@ -60,7 +60,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest
             // loading the definitions.
             xmlDoc.XmlResolver = null;
             xmlDoc.LoadXml(testDefinitions);
-            XmlNodeList tests = xmlDoc.GetElementsByTagName("test");
+            XmlNodeList tests = xmlDoc.GetElementsByTagName("Test");
 
             foreach (XmlNode test in tests)
             {
@@ -70,17 +70,17 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest
                 if (xmlElement != null)
                 {
                     XmlAttribute nameAttribute = xmlElement.Attributes["name"];
-                    // Each test element is expected to hold a name attribute and a parameters
-                    // child; a missing one throws instead of being skipped.
-                    XmlNode parametersElement = xmlElement.GetElementsByTagName("parameters")[0];
+                    // Each Test element is expected to hold a name attribute, a Details child and
+                    // an Input child; a missing one throws instead of being skipped.
+                    XmlNode parametersElement = xmlElement.GetElementsByTagName("Input")[0];
                     string testName = nameAttribute.Value;
                     byte[] testData = CreateTestData(testName, parametersElement);
-                    var createdTest = new Test(testName, string.Empty, testData);
+                    var createdTest = new Test(testName, xmlElement.GetElementsByTagName("Details")[0].InnerText, testData);
                     testList.Add(createdTest);
                 }
             }
 
-            // Read-only so callers cannot change the list; with no test elements it is empty, not
+            // Read-only so callers cannot change the list; with no Test elements it is empty, not
             // null.
             return testList.AsReadOnly();
         }
@@ -120,8 +120,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest
         private static byte[] CreateTestData(string testName, XmlNode parameters)
         {
             // Wraps the stored parameters, for example name "Vibra" gives <xml><test
-            // name="Vibra"><parameters>…</parameters></test></xml>. The name is inserted as is,
-            // without escaping.
+            // name="Vibra"><Input … /></test></xml>. The name is inserted as is, without escaping.
             string testData = string.Format(
                 CultureInfo.InvariantCulture, "<xml><test name=\"{0}\">{1}</test></xml>", testName, 
                 parameters.OuterXml);

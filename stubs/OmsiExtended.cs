@@ -20,8 +20,8 @@ namespace Nokia.Omsi.Extended.v10
         public event EventHandler<ProgressEventArgs> PhoneManualTestProgress;
 
         /// <summary>
-        /// Runs the test in data, in the form &lt;xml&gt;&lt;test name=...&gt;&lt;parameters&gt;steps
-        /// &lt;/parameters&gt;&lt;/test&gt;&lt;/xml&gt;; blocks until the last step is done.
+        /// Runs the test in data, in the form &lt;xml&gt;&lt;test name=...&gt;steps&lt;/test&gt;&lt;/xml&gt;,
+        /// each step an element such as Input; blocks until the last step is done.
         /// </summary>
         public void PhoneManualTest(Connection connection, byte[] data)
         {
@@ -37,7 +37,7 @@ namespace Nokia.Omsi.Extended.v10
 
             var document = new XmlDocument { XmlResolver = null };
             document.LoadXml(Encoding.ASCII.GetString(data));
-            XmlNode parameters = document.SelectSingleNode("/xml/test/parameters");
+            XmlNode parameters = document.SelectSingleNode("/xml/test");
             if (parameters == null)
             {
                 throw new FormatException("The test data holds no test parameters.");

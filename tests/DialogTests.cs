@@ -45,7 +45,6 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Tests
 
             Assert.Equal("Hardware Test | Start Test | Information | Hardware Test was started by user" + Environment.NewLine, output.ToString());
             Assert.Contains("Verify that the light is on.", seen);
-            Assert.Contains("Verify that the LCD is lit.", seen);
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Tests
     public class RuleTests
     {
         [Fact]
-        public void BuiltInDefinitionsGiveTheNamedTestsWithTheirDataWrappedForThePhone()
+        public void BuiltInDefinitionsGiveTheNamedTestsWithTheirDetailsAndDataWrappedForThePhone()
         {
             var accessor = new ProductAccessor(new OmsiPhone(true));
 
@@ -19,10 +19,10 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Tests
 
             Assert.Equal(new[] { "Assistant Light and LCD", "Loudspeaker 1k", "Vibra" }, tests.Select(t => t.Name));
             string vibra = Encoding.ASCII.GetString(tests[2].TestData);
-            Assert.StartsWith("<xml><test name=\"Vibra\"><parameters>", vibra);
-            Assert.Contains("<Input ", vibra);
-            Assert.EndsWith("</parameters></test></xml>", vibra);
-            Assert.Equal(string.Empty, tests[2].Details);
+            Assert.StartsWith("<xml><test name=\"Vibra\"><Input ", vibra);
+            Assert.Contains("messageText=\"Verify that the phone vibrates.\"", vibra);
+            Assert.EndsWith(" /></test></xml>", vibra);
+            Assert.Equal("Hold the phone and feel whether it vibrates. Then click OK.", tests[2].Details);
         }
 
         [Fact]
