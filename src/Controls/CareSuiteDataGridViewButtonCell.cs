@@ -21,6 +21,12 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Controls
         /// </summary>
         private bool buttonClickable = false;
 
+        /// <summary>
+        /// Set by a left press on the image and cleared on release or leave; a release counts as a
+        /// click only when it is true, so dragging a press onto the image does not start the test.
+        /// </summary>
+        private bool buttonPressed = false;
+
         public event EventHandler ButtonClicked;
 
         public CareSuiteDataGridViewButtonCell()
@@ -98,6 +104,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Controls
                 // Clearing the flag here stops a release after leaving the cell from counting as a
                 // click.
                 buttonClickable = false;
+                buttonPressed = false;
                 SetView(buttonStartImage, Cursors.Default);
                 DataGridView.InvalidateCell(this); // Re-paint the cell.
             }
@@ -109,8 +116,9 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Controls
         // to show that the button is being pressed
         protected override void OnMouseDown(DataGridViewCellMouseEventArgs e)
         {
-            if (enabled && buttonClickable)
+            if (enabled && buttonClickable && e.Button == MouseButtons.Left)
             {
+                buttonPressed = true;
                 SetView(buttonPressedImage, Cursors.Hand);
                 DataGridView.InvalidateCell(this); // Re-paint the cell.
             }
@@ -122,13 +130,14 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Controls
         // Hover image and raise the ButtonClicked event.
         protected override void OnMouseUp(DataGridViewCellMouseEventArgs e)
         {
-            if (enabled && buttonClickable)
+            if (enabled && buttonClickable && buttonPressed && e.Button == MouseButtons.Left)
             {
                 // Back to the hover image, because the cursor is still over the button on release.
                 SetView(buttonOverImage, Cursors.Hand);
                 DataGridView.InvalidateCell(this); // Re-paint the cell.
                 OnButtonClicked();
             }
+            buttonPressed = false;
 
             base.OnMouseUp(e);
         }
