@@ -36,10 +36,12 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest
             {
                 this.view.SetViewState(ViewState.Warning, Resources.HardwareTest_Warning_ProductNotConnected);
 
-                // An open test dialog is closed on disconnect, since its test can no longer run.
-                if (this.view.TestDialog != null)
+                // An open test dialog is closed on disconnect, since its test can no longer run. It
+                // is read once, because the view clears it on its own thread when the dialog closes.
+                var testDialog = this.view.TestDialog;
+                if (testDialog != null)
                 {
-                    this.view.TestDialog.CloseWorkerDialog();
+                    testDialog.CloseWorkerDialog();
                 }
             }
             else if (e.Tests == null || e.Tests.Count == 0)

@@ -59,14 +59,14 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Dialogs
         [SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes", Justification="We have no way of knowing what type of exception will be thrown out of omsi. The exception is reported up the stack anyways in the TestCompletedEventArgs.")]
         public void StartHardwareTestAsync()
         {
-            // IsBusy is set inside the work item, so it can still read false just after this call
-            // returns, until the worker starts.
+            // IsBusy is set before queuing, so a Close right after Start already finds the test
+            // running, even before the worker starts.
+            IsBusy = true;
             systemContext.QueueUserWorkItem((o, e) =>
             {
                 TestCompletedEventArgs testCompleteEventArgs = null;
                 try
                 {
-                    IsBusy = true;
                     productAccessor.RunHardwareTest(this.Test);
                     testCompleteEventArgs = new TestCompletedEventArgs();
                 }
