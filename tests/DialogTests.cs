@@ -61,7 +61,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Tests
                     .Then(() => dialog.View.CloseWorkerDialog())
                     .Run(() => dialog.View.ShowDialog());
 
-                Assert.Equal(Resources.HardwareTesT_TestFailedMessage, dialog.Status.Text);
+                Assert.Equal(Resources.HardwareTest_TestFailedMessage, dialog.Status.Text);
                 Assert.True(dialog.Start.Enabled);
             }
         }

@@ -77,7 +77,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Dialogs
             }
             else
             {
-                view.SetProgress(100, Properties.Resources.HardwareTesT_TestFailedMessage, ProgressBarState.Error);
+                view.SetProgress(100, Properties.Resources.HardwareTest_TestFailedMessage, ProgressBarState.Error);
             }
             // Runs after both outcomes, so the test can always be started again.
             view.SetStartButtonState(ButtonState.Enabled);

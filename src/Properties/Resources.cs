@@ -109,9 +109,9 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Hardware test failed..
         /// </summary>
-        internal static string HardwareTesT_TestFailedMessage {
+        internal static string HardwareTest_TestFailedMessage {
             get {
-                return ResourceManager.GetString("HardwareTesT_TestFailedMessage", resourceCulture);
+                return ResourceManager.GetString("HardwareTest_TestFailedMessage", resourceCulture);
             }
         }
         
