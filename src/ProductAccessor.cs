@@ -125,8 +125,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest
                 CultureInfo.InvariantCulture, "<xml><test name=\"{0}\">{1}</test></xml>", testName, 
                 parameters.OuterXml);
             // ASCII encoding turns any non-ASCII character into '?'.
-            byte[] ret = Encoding.ASCII.GetBytes(testData);
-            return ret;
+            return Encoding.ASCII.GetBytes(testData);
         }
 
         private void HandlePhoneManualTestProgress(object sender, ProgressEventArgs e)

@@ -45,9 +45,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Dialogs
             // picked.
             using (var dialog = new WarningDialog(warningMessage, caption, buttons))
             {
-                var dialogResult = dialog.ShowDialog();
-
-                return dialogResult;
+                return dialog.ShowDialog();
             }
         }
 
