@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace Nokia.CareSuite.PlugIns.OmsiHardwareTest.Controls
 {
     /// <summary>
-    /// Custom columnt class to act as a holder for a button
+    /// Custom column class to act as a holder for a button
     /// </summary>
     public sealed class CareSuiteDataGridViewButtonColumn : DataGridViewColumn
     {
