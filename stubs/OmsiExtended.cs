@@ -37,10 +37,10 @@ namespace Nokia.Omsi.Extended.v10
 
             var document = new XmlDocument { XmlResolver = null };
             document.LoadXml(Encoding.ASCII.GetString(data));
-            XmlNode parameters = document.SelectSingleNode("/xml/test");
-            if (parameters == null)
+            XmlNode test = document.SelectSingleNode("/xml/test");
+            if (test == null)
             {
-                throw new FormatException("The test data holds no test parameters.");
+                throw new FormatException("The test data holds no test element.");
             }
 
             var prompt = new UserInteractionEventArgs(ChoiceSet.ReadyToPowerOn);
@@ -56,7 +56,7 @@ namespace Nokia.Omsi.Extended.v10
             }
 
             var steps = new List<XmlElement>();
-            foreach (XmlNode node in parameters.ChildNodes)
+            foreach (XmlNode node in test.ChildNodes)
             {
                 if (node is XmlElement)
                 {
